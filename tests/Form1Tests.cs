@@ -27,9 +27,13 @@ namespace DemoUI.Tests {
 
     private Chart Chart => this.Find<Chart>("chrBarGraph");
 
-    private void Enter(string rate, string value) {
+    private void Fill(string rate, string value) {
       this.Find<TextBox>("txtCurrencyRate").Text = rate;
       this.Find<TextBox>("txtValue").Text = value;
+    }
+
+    private void Enter(string rate, string value) {
+      this.Fill(rate, value);
       this.Find<Button>("btnEnter").PerformClick();
     }
 
@@ -77,8 +81,7 @@ namespace DemoUI.Tests {
     [Fact]
     public void ClearEmptiesTheChartAndTheFields() {
       this.Enter("USD", "1.25");
-      this.Find<TextBox>("txtCurrencyRate").Text = "EUR";
-      this.Find<TextBox>("txtValue").Text = "0.9";
+      this.Fill("EUR", "0.9");
       this.Find<Button>("btnClear").PerformClick();
       Assert.Empty(this.Chart.Series["Currency Rate"].Points);
       Assert.Equal("", this.Find<TextBox>("txtCurrencyRate").Text + this.Find<TextBox>("txtValue").Text);
