@@ -13,6 +13,8 @@ namespace DemoUI {
     public static extern int SendMessage(IntPtr hWnd, int Msg, int wParam, int lParam);
     [DllImport("user32.dll")]
     public static extern bool ReleaseCapture();
+    [DllImport("user32.dll")]
+    public static extern bool DestroyIcon(IntPtr hIcon);
     private void Form1_MouseDown(object sender, MouseEventArgs e) {
       if (e.Button == MouseButtons.Left) {
         // Capture must be released first; otherwise the panel keeps the mouse and the caption
@@ -40,7 +42,9 @@ namespace DemoUI {
       this.MinimizeBox = false;
 
       this.chrBarGraph.Titles.Add("Value of Currency Rate");
-      this.Icon = Icon.FromHandle(Properties.Resources.DemoUi.GetHicon());
+      IntPtr hIcon = Properties.Resources.DemoUi.GetHicon();
+      this.Icon = (Icon)Icon.FromHandle(hIcon).Clone();
+      DestroyIcon(hIcon);
     }
 
     private void InitEvent() {

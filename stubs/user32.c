@@ -1,12 +1,19 @@
 /* Stand-in for Windows' user32.dll under Mono on Linux (built as libuser32.so by src/DemoUI.csproj):
-   the two functions that Form1 declares. SendMessage with WM_NCLBUTTONDOWN and HT_CAPTION moves the
-   form's top-level X11 window with the pointer until button 1 is up, as Windows' move loop does;
-   any other message does nothing. */
+   the three functions that Form1 declares. SendMessage with WM_NCLBUTTONDOWN and HT_CAPTION moves
+   the form's top-level X11 window with the pointer until button 1 is up, as Windows' move loop does;
+   any other message does nothing. DestroyIcon frees the image that Mono's Bitmap.GetHicon made in
+   libgdiplus. */
 #include <X11/Xlib.h>
 #include <unistd.h>
 
 #define WM_NCLBUTTONDOWN 0xA1
 #define HT_CAPTION 0x2
+
+int GdipDisposeImage(void *image);
+
+int DestroyIcon(void *icon) {
+  return GdipDisposeImage(icon) == 0;
+}
 
 int ReleaseCapture(void) {
   return 1;
