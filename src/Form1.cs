@@ -15,7 +15,7 @@ namespace DemoUI {
     public static extern bool ReleaseCapture();
     [DllImport("user32.dll")]
     public static extern bool DestroyIcon(IntPtr hIcon);
-    private void Form1_MouseDown(object sender, MouseEventArgs e) {
+    private void PnlTopBar_MouseDown(object sender, MouseEventArgs e) {
       if (e.Button == MouseButtons.Left) {
         // Capture must be released first; otherwise the panel keeps the mouse and the caption
         // message starts no move. Windows then handles the press as one on a title bar and drags
@@ -52,7 +52,7 @@ namespace DemoUI {
       this.Load += new EventHandler(this.Form1_Load);
       this.btnEnter.Click += new EventHandler(this.BtnEnter_Click);
       this.btnClear.Click += new EventHandler(this.BtnClear_Click);
-      pnlTopBar.MouseDown += new MouseEventHandler(this.Form1_MouseDown);
+      pnlTopBar.MouseDown += new MouseEventHandler(this.PnlTopBar_MouseDown);
     }
     private void BtnClear_Click(object sender, EventArgs e) {
       // The series name must match the one set in the designer, or this lookup fails.
